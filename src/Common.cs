@@ -52,7 +52,7 @@ namespace BelvaRix
         /// </summary>
         public static Form MainFrm = null;
 
-        public static List<JFT_ProblemType> ProblemTypeS = null;
+        public static List<SystemHelpLibrary.Model.JFT_ProblemType> ProblemTypeS = null;
 
         public static string CertificateNumber;
          /// <summary>

@@ -6,7 +6,6 @@ using System.Data;
 using SystemControls;
 using System.Web;
 using JFTUtility;
-using ExcelHelp;
 using System.Runtime.CompilerServices;
 
 namespace BelvaRix

@@ -2,7 +2,6 @@
 using SystemControls;
 using System.Web;
 using JFTUtility;
-using ExcelHelp;
 using System.Runtime.CompilerServices;
 
 namespace BelvaRix {

@@ -3,7 +3,6 @@ using System;
 using SystemControls;
 using System.Web;
 using JFTUtility;
-using ExcelHelp;
 using System.Runtime.CompilerServices;
 
 namespace ExamMetadataBinding {

@@ -472,5 +472,37 @@ namespace BelvaRix.Properties {
             object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3538), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap HgquR0ijst() {
+            object obj = ResourceManager.GetObject("HgquR0ijst", resourceCulture);
+            return ((System.Drawing.Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap BiouCRSPSp() {
+            object obj = ResourceManager.GetObject("BiouCRSPSp", resourceCulture);
+            return ((System.Drawing.Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap WFLuotHuB9() {
+            object obj = ResourceManager.GetObject("WFLuotHuB9", resourceCulture);
+            return ((System.Drawing.Bitmap)(obj));
+        }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap EBrumX7O0q() {
+            object obj = ResourceManager.GetObject("EBrumX7O0q", resourceCulture);
+            return ((System.Drawing.Bitmap)(obj));
+        }
     }
 }
