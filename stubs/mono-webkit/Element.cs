@@ -1,7 +1,6 @@
 // Stand-in for a browser engine's document model (see WebBrowser.cs): an element with its
 // attributes as written, found by tag and id, with handlers raised through FireEvent.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
