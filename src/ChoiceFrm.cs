@@ -759,10 +759,11 @@ namespace BelvaRix
                         {
                             BtnCard card2 = this.FindPreviousCard(this.currentOrder.ToString());
                             // At the first judge question, going back returns to the fill-in type
-                            // at the slot before this one.
+                            // at the first slot of its last question, the base order its page and
+                            // answer inputs expect.
                             if ((this.cardPanel.Controls.Count == this.currentOrder) || (card2 == null))
                             {
-                                this.blankOrder = this.currentOrder - 1;
+                                this.blankOrder = this.currentOrder - Common.UserAnswer.FindLast(o => o.ProblemTypeId == 0x169).Answers.Length;
                                 Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.bNHA1KVtgH(360), false);
                                 this.TypeLabel_Click(typeS[0], null);
                                 return;
