@@ -79,14 +79,14 @@ namespace BelvaRix
             this.lblTB.BackColor = Color.Transparent;
             this.lblTB.Cursor = Cursors.Hand;
             this.lblTB.Dock = DockStyle.Fill;
-            this.lblTB.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblTB.Font = new Font(Strings.StringTable.Get(18), 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblTB.ForeColor = Color.Black;
             this.lblTB.Image = BelvaRix.Properties.Resources.BitmapResource42();
             this.lblTB.Location = new Point(0, 0);
-            this.lblTB.Name = Strings.StringTable.bNHA1KVtgH(4610);
+            this.lblTB.Name = Strings.StringTable.Get(4610);
             this.lblTB.Size = new Size(36, 40);
             this.lblTB.TabIndex = 2;
-            this.lblTB.Text = Strings.StringTable.bNHA1KVtgH(4632);
+            this.lblTB.Text = Strings.StringTable.Get(4632);
             this.lblTB.TextAlign = ContentAlignment.MiddleCenter;
             this.lblTB.Click += new EventHandler(this.lblTB_Click);
             // 
@@ -96,7 +96,7 @@ namespace BelvaRix
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Transparent;
             this.Controls.Add(this.lblTB);
-            this.Name = Strings.StringTable.bNHA1KVtgH(4640);
+            this.Name = Strings.StringTable.Get(4640);
             this.Size = new Size(36, 40);
             this.ResumeLayout(false);
         }

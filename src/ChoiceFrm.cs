@@ -124,21 +124,21 @@ namespace BelvaRix
             // Hooked on load and released in ChoiceFrm_FormClosed, so the hook lasts exactly as
             // long as the form.
             JFTUtility.Hook.Instance().SetHook();
-            this.questionBrowser.Navigate(Strings.StringTable.bNHA1KVtgH(1122));
+            this.questionBrowser.Navigate(Strings.StringTable.Get(1122));
             List<SystemHelpLibrary.Model.JFT_Match> list = new SystemHelpLibrary.BLL.JFT_Match().Select().FindAll(e => e.ExamNumber == Common.ExamNumber);
             string str = "";
             // Matched problem types add an extra clause to the problem query. With no match the
             // clause stays empty.
             if (list.Count > 0)
             {
-                str = Strings.StringTable.bNHA1KVtgH(1148) + list[0].ProblemTypeId.ToString() + Strings.StringTable.bNHA1KVtgH(1184) + list[0].MatchExamNumber + Strings.StringTable.bNHA1KVtgH(1222);
+                str = Strings.StringTable.Get(1148) + list[0].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[0].MatchExamNumber + Strings.StringTable.Get(1222);
                 for (int i = 1; i < list.Count; i++)
                 {
-                    str = str + Strings.StringTable.bNHA1KVtgH(1230) + list[i].ProblemTypeId.ToString() + Strings.StringTable.bNHA1KVtgH(1184) + list[i].MatchExamNumber + Strings.StringTable.bNHA1KVtgH(1222);
+                    str = str + Strings.StringTable.Get(1230) + list[i].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[i].MatchExamNumber + Strings.StringTable.Get(1222);
                 }
-                str = Strings.StringTable.bNHA1KVtgH(1274) + str + Strings.StringTable.bNHA1KVtgH(1288);
+                str = Strings.StringTable.Get(1274) + str + Strings.StringTable.Get(1288);
             }
-            this.ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem(Strings.StringTable.bNHA1KVtgH(1294) + Common.ExamNumber + Strings.StringTable.bNHA1KVtgH(1386) + str + Strings.StringTable.bNHA1KVtgH(1394));
+            this.ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem(Strings.StringTable.Get(1294) + Common.ExamNumber + Strings.StringTable.Get(1386) + str + Strings.StringTable.Get(1394));
             int num2 = -1;
             TiMuInfo item = null;
             TiMuInfo info2 = null;
@@ -147,39 +147,39 @@ namespace BelvaRix
             for (int j = 0; j < this.ExamDt.Rows.Count; j++)
             {
                 DataRow row = this.ExamDt.Rows[j];
-                num2 = Convert.ToInt32(row[Strings.StringTable.bNHA1KVtgH(1456)]);
+                num2 = Convert.ToInt32(row[Strings.StringTable.Get(1456)]);
                 switch (num2)
                 {
                     case 1:
-                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.bNHA1KVtgH(1456)].ToString()) };
-                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString() };
-                        str2 = row[Strings.StringTable.bNHA1KVtgH(1494)].ToString().Replace(Strings.StringTable.bNHA1KVtgH(1512), "").Replace(Strings.StringTable.bNHA1KVtgH(1518), "").Replace(Strings.StringTable.bNHA1KVtgH(1524), "").Replace(Strings.StringTable.bNHA1KVtgH(1530), "");
+                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
+                        str2 = row[Strings.StringTable.Get(1494)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
                         info2.Answers = new string[] { str2 };
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.bNHA1KVtgH(1536)]);
+                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         break;
 
                     case 0x169:
-                        str2 = row[Strings.StringTable.bNHA1KVtgH(1550)].ToString().Replace(Strings.StringTable.bNHA1KVtgH(1512), "").Replace(Strings.StringTable.bNHA1KVtgH(1518), "").Replace(Strings.StringTable.bNHA1KVtgH(1524), "").Replace(Strings.StringTable.bNHA1KVtgH(1530), "");
+                        str2 = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
                         // The correct answer is split into one entry per blank, and the TiMuInfo
                         // is sized to that count, so the user record gets one Answers, isAnswered
                         // and pos entry per blank.
-                        string[] strArray2 = str2.Split(new string[] { Strings.StringTable.bNHA1KVtgH(1578) }, StringSplitOptions.RemoveEmptyEntries);
-                        item = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.bNHA1KVtgH(1456)].ToString()) };
-                        info2 = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString() };
+                        string[] strArray2 = str2.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
+                        item = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        info2 = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
                         strArray2.CopyTo(info2.Answers, 0);
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.bNHA1KVtgH(1536)]);
+                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         // Counts slots, not questions: each answer part becomes its own card, and
                         // the judge numbering in ChoiceFrm_Load starts after them.
                         num3 += strArray2.Length;
                         break;
 
                     case 0x16a:
-                        str2 = row[Strings.StringTable.bNHA1KVtgH(1550)].ToString().Replace(Strings.StringTable.bNHA1KVtgH(1512), "").Replace(Strings.StringTable.bNHA1KVtgH(1518), "").Replace(Strings.StringTable.bNHA1KVtgH(1524), "").Replace(Strings.StringTable.bNHA1KVtgH(1530), "");
-                        string[] strArray3 = str2.Split(new string[] { Strings.StringTable.bNHA1KVtgH(1578) }, StringSplitOptions.RemoveEmptyEntries);
-                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.bNHA1KVtgH(1456)].ToString()) };
-                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.bNHA1KVtgH(1486)].ToString() };
+                        str2 = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
+                        string[] strArray3 = str2.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
+                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
                         strArray3.CopyTo(info2.Answers, 0);
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.bNHA1KVtgH(1536)]);
+                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         break;
                 }
                 // UserAnswer and TestAnswer are appended in step, one entry per row. Rows with
@@ -237,7 +237,7 @@ namespace BelvaRix
                             // SelectCard splits every card name on '_' and indexes pos with part
                             // [1], so single-answer cards need the same ResID_index shape as
                             // fill-in cards.
-                            card.Name = list[i].ResID.ToString() + Strings.StringTable.bNHA1KVtgH(1586);
+                            card.Name = list[i].ResID.ToString() + Strings.StringTable.Get(1586);
                             num += 0x24;
                         }
                         this.currentOrder = this.choiceOrder;
@@ -271,7 +271,7 @@ namespace BelvaRix
                                 // The name is ResID, a separator and the slot index. SelectCard
                                 // and Card_Click split on '_' and read element [1] as the slot, so
                                 // the suffix must keep that shape.
-                                card2.Name = list2[index].ResID.ToString() + Strings.StringTable.bNHA1KVtgH(1594) + (j % list2[index].Answers.Length);
+                                card2.Name = list2[index].ResID.ToString() + Strings.StringTable.Get(1594) + (j % list2[index].Answers.Length);
                                 // j is already below Answers.Length, so the modulo leaves the
                                 // index unchanged. Each card reflects the answered state of its
                                 // own blank.
@@ -302,7 +302,7 @@ namespace BelvaRix
                             card3.Location = new Point(num11, num12);
                             card3.SetText = (startOrder + z).ToString();
                             card3.Tag = list3[z].ResID.ToString();
-                            card3.Name = list3[z].ResID.ToString() + Strings.StringTable.bNHA1KVtgH(1586);
+                            card3.Name = list3[z].ResID.ToString() + Strings.StringTable.Get(1586);
                             card3.IsAnswered = list3[z].isAnswered[0];
                             card3.btnClick += new EventHandler(this.Card_Click);
                             this.cardPanel.Controls.Add(card3);
@@ -321,9 +321,9 @@ namespace BelvaRix
             // Stores what is typed in the answer inputs before the page is replaced. A null
             // EventArgs makes AnswerInput_LostFocus update only the answer model, because the
             // cards of the old type are already cleared.
-            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1600)))
+            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1600)))
             {
-                if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1614)))
+                if (element.Name.Contains(Strings.StringTable.Get(1614)))
                 {
                     this.AnswerInput_LostFocus(element, null);
                 }
@@ -343,11 +343,11 @@ namespace BelvaRix
                 {
                     // Rebuilt on every display so the page shows the current answered and flagged
                     // state of each slot.
-                    info.AnswersImg[i] = (info.pos[i] == 0) ? Strings.StringTable.bNHA1KVtgH(1656) : Strings.StringTable.bNHA1KVtgH(1632);
+                    info.AnswersImg[i] = (info.pos[i] == 0) ? Strings.StringTable.Get(1656) : Strings.StringTable.Get(1632);
                 }
                 else
                 {
-                    info.AnswersImg[i] = (info.pos[i] == 0) ? Strings.StringTable.bNHA1KVtgH(1694) : Strings.StringTable.bNHA1KVtgH(1670);
+                    info.AnswersImg[i] = (info.pos[i] == 0) ? Strings.StringTable.Get(1694) : Strings.StringTable.Get(1670);
                 }
             }
             DataTable problemById = new SystemHelpLibrary.BLL.JFT_Problem().GetProblemById(ResId);
@@ -355,10 +355,10 @@ namespace BelvaRix
             // together with the per-slot answers and images.
             string body = this.pageBuilder.CreateBody(problemById.Rows[0], this.currentOrder, info.Answers, info.AnswersImg);
             this.pageHtml = this.pageBuilder.startTag.ToString();
-            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.bNHA1KVtgH(1708), this.pageBuilder.styleCss);
-            string newValue = AppDomain.CurrentDomain.BaseDirectory + Strings.StringTable.bNHA1KVtgH(1722) + Common.CurrentCourse.Sign + Strings.StringTable.bNHA1KVtgH(1736) + str;
-            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.bNHA1KVtgH(1756), body);
-            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.bNHA1KVtgH(1772), newValue);
+            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.Get(1708), this.pageBuilder.styleCss);
+            string newValue = AppDomain.CurrentDomain.BaseDirectory + Strings.StringTable.Get(1722) + Common.CurrentCourse.Sign + Strings.StringTable.Get(1736) + str;
+            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.Get(1756), body);
+            this.pageHtml = this.pageHtml.Replace(Strings.StringTable.Get(1772), newValue);
             this.questionBrowser.Document.Write(this.pageHtml);
             this.questionBrowser.Refresh();
         }
@@ -440,9 +440,9 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Card_Click(object sender, EventArgs e)
         {
-            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1600)))
+            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1600)))
             {
-                if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1614)))
+                if (element.Name.Contains(Strings.StringTable.Get(1614)))
                 {
                     this.AnswerInput_LostFocus(element, new EventArgs());
                 }
@@ -513,24 +513,24 @@ namespace BelvaRix
             // top-level page finishes, so each element gets them once per page.
             if (e.Url.ToString() == this.questionBrowser.Url.ToString())
             {
-                foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1600)))
+                foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1600)))
                 {
-                    if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1800)))
+                    if (element.Name.Contains(Strings.StringTable.Get(1800)))
                     {
                         element.Click += new HtmlElementEventHandler(this.Option_Click);
                     }
-                    if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1614)))
+                    if (element.Name.Contains(Strings.StringTable.Get(1614)))
                     {
                         element.LostFocus += new HtmlElementEventHandler(this.AnswerInput_LostFocus);
                     }
                 }
-                foreach (HtmlElement element2 in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1814)))
+                foreach (HtmlElement element2 in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1814)))
                 {
                     element2.LostFocus += new HtmlElementEventHandler(this.AnswerInput_LostFocus);
                 }
-                foreach (HtmlElement element3 in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1834)))
+                foreach (HtmlElement element3 in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1834)))
                 {
-                    if (element3.Name.Contains(Strings.StringTable.bNHA1KVtgH(1848)))
+                    if (element3.Name.Contains(Strings.StringTable.Get(1848)))
                     {
                         element3.Click += new HtmlElementEventHandler(this.PositionMark_Click);
                     }
@@ -544,7 +544,7 @@ namespace BelvaRix
         private void AnswerInput_LostFocus(object sender, EventArgs e)
         {
             HtmlElement element = sender as HtmlElement;
-            string attribute = element.GetAttribute(Strings.StringTable.bNHA1KVtgH(1872));
+            string attribute = element.GetAttribute(Strings.StringTable.Get(1872));
             string id = element.Id;
             BtnCard card = null;
             bool isAnswered = false;
@@ -563,13 +563,13 @@ namespace BelvaRix
                 // index selects that blank's card.
                 card = this.SelectCard((this.currentOrder + index).ToString());
                 card.IsAnswered = isAnswered;
-                HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(1886) + id);
+                HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1886) + id);
                 string outerHtml = element2.OuterHtml;
                 // Reads the marker value out of the element's raw HTML between two fixed
                 // delimiters, then swaps it in the inline style for the answered or unanswered
                 // variant.
-                string str3 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.bNHA1KVtgH(1900)) + Strings.StringTable.bNHA1KVtgH(1900).Length);
-                str3 = str3.Substring(0, str3.IndexOf(Strings.StringTable.bNHA1KVtgH(1288)));
+                string str3 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+                str3 = str3.Substring(0, str3.IndexOf(Strings.StringTable.Get(1288)));
                 // pos marks a slot as flagged (1) or not (0). The flag and the answered state
                 // together pick one of four images, here and in ShowProblem, SelectCard and
                 // PositionMark_Click.
@@ -577,23 +577,23 @@ namespace BelvaRix
                 {
                     if (!isAnswered)
                     {
-                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.bNHA1KVtgH(1694));
+                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1694));
                         card.SetImage = Properties.Resources.BitmapResource02();
                     }
                     else
                     {
-                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.bNHA1KVtgH(1656));
+                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1656));
                         card.SetImage = Properties.Resources.BitmapResource25();
                     }
                 }
                 else if (!isAnswered)
                 {
-                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.bNHA1KVtgH(1670));
+                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1670));
                     card.SetImage = Properties.Resources.BitmapResource40();
                 }
                 else
                 {
-                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.bNHA1KVtgH(1632));
+                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1632));
                     card.SetImage = Properties.Resources.BitmapResource41();
                 }
             }
@@ -603,8 +603,8 @@ namespace BelvaRix
         {
             HtmlElement element = (HtmlElement)sender;
             string outerHtml = element.OuterHtml;
-            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.bNHA1KVtgH(1900)) + Strings.StringTable.bNHA1KVtgH(1900).Length);
-            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.bNHA1KVtgH(1288)));
+            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.Get(1288)));
             bool flag = false;
             Image setImage = null;
             // Four style states cycle in pairs. Clicking switches between the flagged and
@@ -613,36 +613,36 @@ namespace BelvaRix
             string str3 = str2;
             if (str3 != null)
             {
-                if (str3 != Strings.StringTable.bNHA1KVtgH(1694))
+                if (str3 != Strings.StringTable.Get(1694))
                 {
-                    if (str3 != Strings.StringTable.bNHA1KVtgH(1670))
+                    if (str3 != Strings.StringTable.Get(1670))
                     {
-                        if (str3 != Strings.StringTable.bNHA1KVtgH(1656))
+                        if (str3 != Strings.StringTable.Get(1656))
                         {
-                            if (str3 == Strings.StringTable.bNHA1KVtgH(1632))
+                            if (str3 == Strings.StringTable.Get(1632))
                             {
                                 flag = false;
-                                element.Style = element.Style.Replace(str2, Strings.StringTable.bNHA1KVtgH(1656));
+                                element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1656));
                                 setImage = Properties.Resources.BitmapResource25();
                             }
                         }
                         else
                         {
                             flag = true;
-                            element.Style = element.Style.Replace(str2, Strings.StringTable.bNHA1KVtgH(1632));
+                            element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1632));
                             setImage = Properties.Resources.BitmapResource41();
                         }
                     }
                     else
                     {
                         flag = false;
-                        element.Style = element.Style.Replace(str2, Strings.StringTable.bNHA1KVtgH(1694));
+                        element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1694));
                         setImage = Properties.Resources.BitmapResource02();
                     }
                 }
                 else
                 {
-                    element.Style = element.Style.Replace(str2, Strings.StringTable.bNHA1KVtgH(1670));
+                    element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1670));
                     setImage = Properties.Resources.BitmapResource40();
                     flag = true;
                 }
@@ -650,7 +650,7 @@ namespace BelvaRix
             char[] separator = new char[] { '_' };
             // The attribute is split on '_'. Part [1] is the ResID and part [2] is the slot index
             // inside the question.
-            string[] _arrPos = element.GetAttribute(Strings.StringTable.bNHA1KVtgH(1918)).Split(separator);
+            string[] _arrPos = element.GetAttribute(Strings.StringTable.Get(1918)).Split(separator);
             TiMuInfo info = Common.UserAnswer.Find(o => o.ResID == _arrPos[1]);
             if (flag)
             {
@@ -671,8 +671,8 @@ namespace BelvaRix
             string outerHtml = element.OuterHtml;
             // The start is found with one delimiter but skipped by the length of another, so the
             // two must keep equal lengths or the extracted answer text shifts.
-            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.bNHA1KVtgH(1926)) + Strings.StringTable.bNHA1KVtgH(1940).Length);
-            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.bNHA1KVtgH(1956)));
+            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1926)) + Strings.StringTable.Get(1940).Length);
+            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.Get(1956)));
             BtnCard lab = this.SelectCard(this.currentOrder.ToString());
             TiMuInfo info = Common.UserAnswer.Find(o => o.ResID == lab.Tag.ToString());
             // Single-answer questions keep their choice in slot 0 and replace any earlier choice.
@@ -680,19 +680,19 @@ namespace BelvaRix
             info.isAnswered[0] = true;
             lab.IsAnswered = true;
             char[] separator = new char[] { '_' };
-            string[] strArray = element.GetAttribute(Strings.StringTable.bNHA1KVtgH(1918)).Split(separator);
-            HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(1962) + strArray[0] + Strings.StringTable.bNHA1KVtgH(1586));
+            string[] strArray = element.GetAttribute(Strings.StringTable.Get(1918)).Split(separator);
+            HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1962) + strArray[0] + Strings.StringTable.Get(1586));
             string outerHtml2 = element2.OuterHtml;
-            string str4 = outerHtml2.Substring(outerHtml2.IndexOf(Strings.StringTable.bNHA1KVtgH(1900)) + Strings.StringTable.bNHA1KVtgH(1900).Length);
-            str4 = str4.Substring(0, str4.IndexOf(Strings.StringTable.bNHA1KVtgH(1288)));
+            string str4 = outerHtml2.Substring(outerHtml2.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+            str4 = str4.Substring(0, str4.IndexOf(Strings.StringTable.Get(1288)));
             if (info.pos[0] == 0)
             {
-                element2.Style = element2.Style.Replace(str4, Strings.StringTable.bNHA1KVtgH(1656));
+                element2.Style = element2.Style.Replace(str4, Strings.StringTable.Get(1656));
                 lab.SetImage = Properties.Resources.BitmapResource25();
             }
             else
             {
-                element2.Style = element2.Style.Replace(str4, Strings.StringTable.bNHA1KVtgH(1632));
+                element2.Style = element2.Style.Replace(str4, Strings.StringTable.Get(1632));
                 lab.SetImage = Properties.Resources.BitmapResource41();
             }
             // Only practice mode stores correctness and review progress, after each choice.
@@ -705,25 +705,25 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowAnswerArea()
         {
-            HtmlElement element = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(1980));
-            element.Style = Strings.StringTable.bNHA1KVtgH(1988);
-            element = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(2008));
-            element.Style = Strings.StringTable.bNHA1KVtgH(1988);
+            HtmlElement element = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1980));
+            element.Style = Strings.StringTable.Get(1988);
+            element = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(2008));
+            element.Style = Strings.StringTable.Get(1988);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideAnswerArea()
         {
-            HtmlElement element = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(1980));
-            element.Style = Strings.StringTable.bNHA1KVtgH(2016);
-            element = this.questionBrowser.Document.GetElementById(Strings.StringTable.bNHA1KVtgH(2008));
-            element.Style = Strings.StringTable.bNHA1KVtgH(2016);
+            HtmlElement element = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1980));
+            element.Style = Strings.StringTable.Get(2016);
+            element = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(2008));
+            element.Style = Strings.StringTable.Get(2016);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Previous_Click(object sender, EventArgs e)
         {
-            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1600)))
+            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1600)))
             {
-                if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1614)))
+                if (element.Name.Contains(Strings.StringTable.Get(1614)))
                 {
                     this.AnswerInput_LostFocus(element, new EventArgs());
                 }
@@ -748,7 +748,7 @@ namespace BelvaRix
                             if ((this.cardPanel.Controls.Count == this.currentOrder) || (card == null))
                             {
                                 this.choiceOrder = this.currentOrder - 1;
-                                Control[] controls = this.typeMenuPanel.Controls.Find(Strings.StringTable.bNHA1KVtgH(402), false);
+                                Control[] controls = this.typeMenuPanel.Controls.Find(Strings.StringTable.Get(402), false);
                                 this.TypeLabel_Click(controls[0], null);
                                 return;
                             }
@@ -764,7 +764,7 @@ namespace BelvaRix
                             if ((this.cardPanel.Controls.Count == this.currentOrder) || (card2 == null))
                             {
                                 this.blankOrder = this.currentOrder - Common.UserAnswer.FindLast(o => o.ProblemTypeId == 0x169).Answers.Length;
-                                Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.bNHA1KVtgH(360), false);
+                                Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.Get(360), false);
                                 this.TypeLabel_Click(typeS[0], null);
                                 return;
                             }
@@ -779,9 +779,9 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Next_Click(object sender, EventArgs e)
         {
-            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.bNHA1KVtgH(1600)))
+            foreach (HtmlElement element in this.questionBrowser.Document.GetElementsByTagName(Strings.StringTable.Get(1600)))
             {
-                if (element.Name.Contains(Strings.StringTable.bNHA1KVtgH(1614)))
+                if (element.Name.Contains(Strings.StringTable.Get(1614)))
                 {
                     this.AnswerInput_LostFocus(element, new EventArgs());
                 }
@@ -795,7 +795,7 @@ namespace BelvaRix
                     if (this.currentOrder == this.cardPanel.Controls.Count)
                     {
                         this.blankOrder = this.currentOrder + 1;
-                        Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.bNHA1KVtgH(360), false);
+                        Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.Get(360), false);
                         this.TypeLabel_Click(typeS[0], null);
                         return;
                     }
@@ -808,7 +808,7 @@ namespace BelvaRix
                     card = this.FindNextCard(this.currentOrder.ToString());
                     if ((this.cardPanel.Controls.Count == this.currentOrder) || (card == null))
                     {
-                        Control[] controls = this.typeMenuPanel.Controls.Find(Strings.StringTable.bNHA1KVtgH(262), false);
+                        Control[] controls = this.typeMenuPanel.Controls.Find(Strings.StringTable.Get(262), false);
                         this.TypeLabel_Click(controls[0], null);
                         return;
                     }
@@ -821,7 +821,7 @@ namespace BelvaRix
                     // and the order stays.
                     if ((this.cardPanel.Controls.Count == this.currentOrder) || (card == null))
                     {
-                        MessageBox.Show(this, Strings.StringTable.bNHA1KVtgH(2044), Strings.StringTable.bNHA1KVtgH(2066), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this, Strings.StringTable.Get(2044), Strings.StringTable.Get(2066), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     this.currentOrder = Convert.ToInt32(card.SetText);
@@ -839,7 +839,7 @@ namespace BelvaRix
         private BtnCard FindNextCard(string ZOrder)
         {
             // Sentinel meaning "start card not found yet".
-            string str = Strings.StringTable.bNHA1KVtgH(2078);
+            string str = Strings.StringTable.Get(2078);
             foreach (Control control in this.cardPanel.Controls)
             {
                 BtnCard card = (BtnCard)control;
@@ -847,7 +847,7 @@ namespace BelvaRix
                 {
                     str = card.Tag.ToString();
                 }
-                if ((str != Strings.StringTable.bNHA1KVtgH(2078)) && (str != card.Tag.ToString()))
+                if ((str != Strings.StringTable.Get(2078)) && (str != card.Tag.ToString()))
                 {
                     return card;
                 }
@@ -861,8 +861,8 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BtnCard FindPreviousCard(string ZOrder)
         {
-            string str = Strings.StringTable.bNHA1KVtgH(2078);
-            string str2 = Strings.StringTable.bNHA1KVtgH(2078);
+            string str = Strings.StringTable.Get(2078);
+            string str2 = Strings.StringTable.Get(2078);
             for (int i = this.cardPanel.Controls.Count - 1; i >= 0; i--)
             {
                 BtnCard card = (BtnCard)this.cardPanel.Controls[i];
@@ -872,7 +872,7 @@ namespace BelvaRix
                 }
                 // str2 takes the Tag of the previous question once the walk has passed the start
                 // card's question.
-                if (((str2 == Strings.StringTable.bNHA1KVtgH(2078)) && (str != Strings.StringTable.bNHA1KVtgH(2078))) && (str != card.Tag.ToString()))
+                if (((str2 == Strings.StringTable.Get(2078)) && (str != Strings.StringTable.Get(2078))) && (str != card.Tag.ToString()))
                 {
                     str2 = card.Tag.ToString();
                     if (i == 0)
@@ -882,13 +882,13 @@ namespace BelvaRix
                 }
                 // Reaching a card of yet another question means the card after it is the previous
                 // question's first slot.
-                if ((str2 != Strings.StringTable.bNHA1KVtgH(2078)) && (str2 != card.Tag.ToString()))
+                if ((str2 != Strings.StringTable.Get(2078)) && (str2 != card.Tag.ToString()))
                 {
                     return (BtnCard)this.cardPanel.Controls[i + 1];
                 }
                 // The previous question runs down to index 0, so its first slot is the first card
                 // in the panel.
-                if (((str2 != Strings.StringTable.bNHA1KVtgH(2078)) && (str2 == card.Tag.ToString())) && (i == 0))
+                if (((str2 != Strings.StringTable.Get(2078)) && (str2 == card.Tag.ToString())) && (i == 0))
                 {
                     return (BtnCard)this.cardPanel.Controls[i];
                 }
@@ -944,7 +944,7 @@ namespace BelvaRix
                     item = new SystemHelpLibrary.Model.JFT_Record
                     {
                         ResId = Convert.ToInt32(ResId),
-                        AddTime = DateTime.Now.ToString(Strings.StringTable.bNHA1KVtgH(2086)),
+                        AddTime = DateTime.Now.ToString(Strings.StringTable.Get(2086)),
                         Totals = 0,
                         IfRight = true,
                         Wrongs = 0,
@@ -1011,7 +1011,7 @@ namespace BelvaRix
                     item = new SystemHelpLibrary.Model.JFT_Memory
                     {
                         ResId = Convert.ToInt32(ResId),
-                        AddTime = DateTime.Now.ToString(Strings.StringTable.bNHA1KVtgH(2086)),
+                        AddTime = DateTime.Now.ToString(Strings.StringTable.Get(2086)),
                         MemoryStep = 0
                     };
                     this.memories.Add(item);
@@ -1104,15 +1104,15 @@ namespace BelvaRix
             string name = ((Label)sender).Name;
             if (name != null)
             {
-                if (name == Strings.StringTable.bNHA1KVtgH(402))
+                if (name == Strings.StringTable.Get(402))
                 {
                     num = 1;
                 }
-                else if (name == Strings.StringTable.bNHA1KVtgH(360))
+                else if (name == Strings.StringTable.Get(360))
                 {
                     num = 0x169;
                 }
-                else if (name == Strings.StringTable.bNHA1KVtgH(262))
+                else if (name == Strings.StringTable.Get(262))
                 {
                     num = 0x16a;
                 }
@@ -1126,11 +1126,11 @@ namespace BelvaRix
             // Common.TestTimeleft.
             Common.TestTimeleft--;
             // TestTimeleft is in seconds: 125 shows as 2 minutes and 5 seconds.
-            this.timeLeftLabel.Text = string.Format(Strings.StringTable.bNHA1KVtgH(2144), Common.TestTimeleft / 60, Common.TestTimeleft % 60);
+            this.timeLeftLabel.Text = string.Format(Strings.StringTable.Get(2144), Common.TestTimeleft / 60, Common.TestTimeleft % 60);
             // The warning fires once, on the tick that reaches 300 seconds (5 minutes) left.
             if (Common.TestTimeleft == 300)
             {
-                MessageBox.Show(this, Strings.StringTable.bNHA1KVtgH(2174), Strings.StringTable.bNHA1KVtgH(2228));
+                MessageBox.Show(this, Strings.StringTable.Get(2174), Strings.StringTable.Get(2228));
             }
             // At zero the timer stops first so the submit dialog is not raised again on later
             // ticks. The Submit_Click path still asks for confirmation.
@@ -1145,10 +1145,10 @@ namespace BelvaRix
         {
             // Same countdown as Timer_Tick, attached by the practice constructor.
             Common.TestTimeleft--;
-            this.timeLeftLabel.Text = string.Format(Strings.StringTable.bNHA1KVtgH(2144), Common.TestTimeleft / 60, Common.TestTimeleft % 60);
+            this.timeLeftLabel.Text = string.Format(Strings.StringTable.Get(2144), Common.TestTimeleft / 60, Common.TestTimeleft % 60);
             if (Common.TestTimeleft == 300)
             {
-                MessageBox.Show(this, Strings.StringTable.bNHA1KVtgH(2174), Strings.StringTable.bNHA1KVtgH(2228));
+                MessageBox.Show(this, Strings.StringTable.Get(2174), Strings.StringTable.Get(2228));
             }
             if (Common.TestTimeleft <= 0)
             {

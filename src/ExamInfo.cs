@@ -45,7 +45,7 @@ namespace BelvaRix
             // 
             this.lblNumber.AutoSize = true;
             this.lblNumber.BackColor = Color.Transparent;
-            this.lblNumber.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblNumber.Font = new Font(Strings.StringTable.Get(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblNumber.Location = new Point(180, 160);
             this.lblNumber.Name = "lblNumber";
             // 
@@ -53,13 +53,13 @@ namespace BelvaRix
             // 
             this.lblTime.AutoSize = true;
             this.lblTime.BackColor = Color.Transparent;
-            this.lblTime.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblTime.Font = new Font(Strings.StringTable.Get(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblTime.Location = new Point(180, 220);
             this.lblTime.Name = "lblTime";
             // 
             // btnStart
             // 
-            this.btnStart.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.btnStart.Font = new Font(Strings.StringTable.Get(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.btnStart.Location = new Point(297, 400);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new Size(140, 47);

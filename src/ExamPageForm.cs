@@ -135,7 +135,7 @@ namespace BelvaRix
             // 
             this.panelMain.Controls.Add(this.webViewer);
             this.panelMain.Location = new Point(12, 12);
-            this.panelMain.Name = Strings.StringTable.bNHA1KVtgH(94);
+            this.panelMain.Name = Strings.StringTable.Get(94);
             this.panelMain.Size = new Size(505, 343);
             this.panelMain.TabIndex = 0;
             // 
@@ -144,7 +144,7 @@ namespace BelvaRix
             this.webViewer.Dock = DockStyle.Fill;
             this.webViewer.Location = new Point(0, 0);
             this.webViewer.MinimumSize = new Size(20, 20);
-            this.webViewer.Name = Strings.StringTable.bNHA1KVtgH(500);
+            this.webViewer.Name = Strings.StringTable.Get(500);
             this.webViewer.Size = new Size(505, 343);
             this.webViewer.TabIndex = 0;
             this.webViewer.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.webViewer_DocumentCompleted);
@@ -152,20 +152,20 @@ namespace BelvaRix
             // submitBtn
             // 
             this.submitBtn.Location = new Point(420, 389);
-            this.submitBtn.Name = Strings.StringTable.bNHA1KVtgH(4506);
+            this.submitBtn.Name = Strings.StringTable.Get(4506);
             this.submitBtn.Size = new Size(75, 23);
             this.submitBtn.TabIndex = 1;
-            this.submitBtn.Text = Strings.StringTable.bNHA1KVtgH(4524);
+            this.submitBtn.Text = Strings.StringTable.Get(4524);
             this.submitBtn.UseVisualStyleBackColor = true;
             this.submitBtn.Click += new EventHandler(this.submitBtn_Click);
             // 
             // startBtn
             // 
             this.startBtn.Location = new Point(275, 389);
-            this.startBtn.Name = Strings.StringTable.bNHA1KVtgH(4534);
+            this.startBtn.Name = Strings.StringTable.Get(4534);
             this.startBtn.Size = new Size(75, 23);
             this.startBtn.TabIndex = 1;
-            this.startBtn.Text = Strings.StringTable.bNHA1KVtgH(4552);
+            this.startBtn.Text = Strings.StringTable.Get(4552);
             this.startBtn.UseVisualStyleBackColor = true;
             this.startBtn.Click += new EventHandler(this.startBtn_Click);
             // 
@@ -177,8 +177,8 @@ namespace BelvaRix
             this.Controls.Add(this.startBtn);
             this.Controls.Add(this.submitBtn);
             this.Controls.Add(this.panelMain);
-            this.Name = Strings.StringTable.bNHA1KVtgH(4562);
-            this.Text = Strings.StringTable.bNHA1KVtgH(4562);
+            this.Name = Strings.StringTable.Get(4562);
+            this.Text = Strings.StringTable.Get(4562);
             this.Load += new EventHandler(this.KaoShiUI_Load);
             this.panelMain.ResumeLayout(false);
             this.ResumeLayout(false);

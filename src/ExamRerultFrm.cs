@@ -44,21 +44,21 @@ namespace BelvaRix
             // lblScore
             // 
             this.lblScore.AutoSize = true;
-            this.lblScore.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblScore.Font = new Font(Strings.StringTable.Get(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblScore.Location = new Point(60, 40);
             this.lblScore.Name = "lblScore";
             // 
             // lblTotal
             // 
             this.lblTotal.AutoSize = true;
-            this.lblTotal.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblTotal.Font = new Font(Strings.StringTable.Get(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblTotal.Location = new Point(60, 90);
             this.lblTotal.Name = "lblTotal";
             // 
             // lblCount
             // 
             this.lblCount.AutoSize = true;
-            this.lblCount.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblCount.Font = new Font(Strings.StringTable.Get(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblCount.Location = new Point(60, 125);
             this.lblCount.Name = "lblCount";
             // 

@@ -153,7 +153,7 @@ namespace BelvaRix
             this.enterBtn.Cursor = Cursors.Hand;
             this.enterBtn.Image = BelvaRix.Properties.Resources.HgquR0ijst();
             this.enterBtn.Location = new Point(148, 6);
-            this.enterBtn.Name = Strings.StringTable.bNHA1KVtgH(58);
+            this.enterBtn.Name = Strings.StringTable.Get(58);
             this.enterBtn.Size = new Size(140, 47);
             this.enterBtn.SizeMode = PictureBoxSizeMode.AutoSize;
             this.enterBtn.TabIndex = 0;
@@ -167,7 +167,7 @@ namespace BelvaRix
             this.returnBtn.Cursor = Cursors.Hand;
             this.returnBtn.Image = BelvaRix.Properties.Resources.BitmapResource13();
             this.returnBtn.Location = new Point(1, 4);
-            this.returnBtn.Name = Strings.StringTable.bNHA1KVtgH(692);
+            this.returnBtn.Name = Strings.StringTable.Get(692);
             this.returnBtn.Size = new Size(140, 47);
             this.returnBtn.SizeMode = PictureBoxSizeMode.AutoSize;
             this.returnBtn.TabIndex = 0;
@@ -181,7 +181,7 @@ namespace BelvaRix
             this.panelButtons.Controls.Add(this.returnBtn);
             this.panelButtons.Controls.Add(this.enterBtn);
             this.panelButtons.Location = new Point(250, 437);
-            this.panelButtons.Name = Strings.StringTable.bNHA1KVtgH(94);
+            this.panelButtons.Name = Strings.StringTable.Get(94);
             this.panelButtons.Size = new Size(290, 55);
             this.panelButtons.TabIndex = 1;
             // 
@@ -192,7 +192,7 @@ namespace BelvaRix
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.Image = BelvaRix.Properties.Resources.BiouCRSPSp();
             this.btnClose.Location = new Point(1010, 5);
-            this.btnClose.Name = Strings.StringTable.bNHA1KVtgH(76);
+            this.btnClose.Name = Strings.StringTable.Get(76);
             this.btnClose.Size = new Size(140, 47);
             this.btnClose.SizeMode = PictureBoxSizeMode.AutoSize;
             this.btnClose.TabIndex = 3;
@@ -207,20 +207,20 @@ namespace BelvaRix
             this.panelInfo.Controls.Add(this.lblTip);
             this.panelInfo.Controls.Add(this.panelButtons);
             this.panelInfo.Location = new Point(259, 73);
-            this.panelInfo.Name = Strings.StringTable.bNHA1KVtgH(110);
+            this.panelInfo.Name = Strings.StringTable.Get(110);
             this.panelInfo.Size = new Size(735, 535);
             this.panelInfo.TabIndex = 5;
             // 
             // lblTip
             // 
             this.lblTip.AutoSize = true;
-            this.lblTip.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblTip.Font = new Font(Strings.StringTable.Get(18), 15.75F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblTip.ForeColor = Color.FromArgb(40, 40, 40);
             this.lblTip.Location = new Point(352, 182);
-            this.lblTip.Name = Strings.StringTable.bNHA1KVtgH(870);
+            this.lblTip.Name = Strings.StringTable.Get(870);
             this.lblTip.Size = new Size(202, 21);
             this.lblTip.TabIndex = 3;
-            this.lblTip.Text = Strings.StringTable.bNHA1KVtgH(930);
+            this.lblTip.Text = Strings.StringTable.Get(930);
             // 
             // KaoShengInfo
             // 
@@ -232,9 +232,9 @@ namespace BelvaRix
             this.Controls.Add(this.panelInfo);
             this.Controls.Add(this.btnClose);
             this.DoubleBuffered = true;
-            this.Icon = (Icon)resources.GetObject(Strings.StringTable.bNHA1KVtgH(124));
-            this.Name = Strings.StringTable.bNHA1KVtgH(4582);
-            this.Text = Strings.StringTable.bNHA1KVtgH(168);
+            this.Icon = (Icon)resources.GetObject(Strings.StringTable.Get(124));
+            this.Name = Strings.StringTable.Get(4582);
+            this.Text = Strings.StringTable.Get(168);
             this.Load += new EventHandler(this.KaoShengInfo_Load);
             ((ISupportInitialize)this.enterBtn).EndInit();
             ((ISupportInitialize)this.returnBtn).EndInit();

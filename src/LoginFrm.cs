@@ -60,14 +60,14 @@ namespace BelvaRix
             // lblNumber
             // 
             this.lblNumber.AutoSize = true;
-            this.lblNumber.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblNumber.Font = new Font(Strings.StringTable.Get(18), 10.5F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblNumber.Location = new Point(40, 48);
             this.lblNumber.Name = "lblNumber";
             this.lblNumber.Text = "准考证号：";
             // 
             // txtNumber
             // 
-            this.txtNumber.Font = new Font(Strings.StringTable.bNHA1KVtgH(18), 10.5F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.txtNumber.Font = new Font(Strings.StringTable.Get(18), 10.5F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.txtNumber.Location = new Point(140, 45);
             this.txtNumber.Name = "txtNumber";
             this.txtNumber.Size = new Size(220, 26);

@@ -51,7 +51,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource01() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2664), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2664), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -59,7 +59,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource02() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2684), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2684), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -67,7 +67,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource03() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2690), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2690), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -75,7 +75,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource04() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2712), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2712), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -83,7 +83,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource05() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2724), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2724), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -91,7 +91,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource06() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2738), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2738), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -99,7 +99,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource07() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2750), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2750), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -107,7 +107,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource08() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2762), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2762), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -115,7 +115,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource09() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2776), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2776), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -123,7 +123,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource10() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2796), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2796), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -131,7 +131,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource11() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2816), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2816), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -139,7 +139,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource12() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2844), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2844), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -147,7 +147,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource13() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2872), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2872), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -155,7 +155,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource14() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2896), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2896), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -163,7 +163,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource15() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2920), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2920), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -171,7 +171,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource16() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2950), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2950), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -179,7 +179,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource17() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(2980), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(2980), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -187,7 +187,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource18() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3010), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3010), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -195,7 +195,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource19() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3030), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3030), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -203,7 +203,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource20() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3044), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3044), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -211,7 +211,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource21() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3060), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3060), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -219,7 +219,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource22() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3082), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3082), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -227,7 +227,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource23() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3106), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3106), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -235,7 +235,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource24() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3120), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3120), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -253,7 +253,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource25() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3128), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3128), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -261,7 +261,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource26() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3134), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3134), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -269,7 +269,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource27() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3148), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3148), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -277,7 +277,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource28() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3162), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3162), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -285,7 +285,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource29() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3178), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3178), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -293,7 +293,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource30() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3194), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3194), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -301,7 +301,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource31() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3206), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3206), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -309,7 +309,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource32() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3222), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3222), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -317,7 +317,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource33() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3238), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3238), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -325,7 +325,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource34() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3252), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3252), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -333,7 +333,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource35() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3274), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3274), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -341,7 +341,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource36() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3288), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3288), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -349,7 +349,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource37() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3302), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3302), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -357,7 +357,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource38() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3320), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3320), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -365,7 +365,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource39() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3340), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3340), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -373,7 +373,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource40() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3354), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3354), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -381,7 +381,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource41() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3370), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3370), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -389,7 +389,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource42() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3386), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3386), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -397,7 +397,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource43() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3392), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3392), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -405,7 +405,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource44() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3408), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3408), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -413,7 +413,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource45() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3420), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3420), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -421,7 +421,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource46() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3438), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3438), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -429,7 +429,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource47() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3460), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3460), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -437,7 +437,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource48() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3478), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3478), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -445,7 +445,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource49() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3496), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3496), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -453,7 +453,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource50() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3506), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3506), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -461,7 +461,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource51() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3526), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3526), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -469,7 +469,7 @@ namespace BelvaRix.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap BitmapResource52() {
-            object obj = ResourceManager.GetObject(Strings.StringTable.bNHA1KVtgH(3538), resourceCulture);
+            object obj = ResourceManager.GetObject(Strings.StringTable.Get(3538), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         

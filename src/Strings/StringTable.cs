@@ -10,10 +10,5 @@ namespace Strings
         {
             return n.ToString(CultureInfo.InvariantCulture);
         }
-
-        public static string bNHA1KVtgH(int n)
-        {
-            return Get(n);
-        }
     }
 }
