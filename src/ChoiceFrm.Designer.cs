@@ -281,7 +281,7 @@ namespace BelvaRix
 			this.previousPicture.TabIndex = 0;
 			this.previousPicture.TabStop = false;
 			this.previousPicture.Click += new System.EventHandler(this.Previous_Click);
-			this.headerPanel.BackgroundImage = BelvaRix.Properties.Resources.EBrumX7O0q();
+			this.headerPanel.BackgroundImage = BelvaRix.Properties.Resources.HeaderBackground();
 			this.headerPanel.Controls.Add(this.headerInnerPanel);
 			this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.headerPanel.Location = new System.Drawing.Point(0, 0);

@@ -73,7 +73,7 @@ namespace BelvaRix
         {
             // MouseDown and MouseUp swap the picture to give the press look; the up image matches
             // the one set at design time.
-            enterBtn.Image = BelvaRix.Properties.Resources.HgquR0ijst();
+            enterBtn.Image = BelvaRix.Properties.Resources.EnterButton();
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace BelvaRix
             // enterBtn
             // 
             this.enterBtn.Cursor = Cursors.Hand;
-            this.enterBtn.Image = BelvaRix.Properties.Resources.HgquR0ijst();
+            this.enterBtn.Image = BelvaRix.Properties.Resources.EnterButton();
             this.enterBtn.Location = new Point(148, 6);
             this.enterBtn.Name = Strings.StringTable.Get(58);
             this.enterBtn.Size = new Size(140, 47);
@@ -190,7 +190,7 @@ namespace BelvaRix
             this.btnClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
-            this.btnClose.Image = BelvaRix.Properties.Resources.BiouCRSPSp();
+            this.btnClose.Image = BelvaRix.Properties.Resources.CloseButton();
             this.btnClose.Location = new Point(1010, 5);
             this.btnClose.Name = Strings.StringTable.Get(76);
             this.btnClose.Size = new Size(140, 47);
@@ -226,7 +226,7 @@ namespace BelvaRix
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.BackColor = SystemColors.ActiveCaptionText;
-            this.BackgroundImage = BelvaRix.Properties.Resources.WFLuotHuB9();
+            this.BackgroundImage = BelvaRix.Properties.Resources.KaoShengInfoBackground();
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(1158, 625);
             this.Controls.Add(this.panelInfo);

@@ -476,32 +476,32 @@ namespace BelvaRix.Properties {
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
-        internal static System.Drawing.Bitmap HgquR0ijst() {
-            object obj = ResourceManager.GetObject("HgquR0ijst", resourceCulture);
+        internal static System.Drawing.Bitmap EnterButton() {
+            object obj = ResourceManager.GetObject("EnterButton", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
-        internal static System.Drawing.Bitmap BiouCRSPSp() {
-            object obj = ResourceManager.GetObject("BiouCRSPSp", resourceCulture);
+        internal static System.Drawing.Bitmap CloseButton() {
+            object obj = ResourceManager.GetObject("CloseButton", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
-        internal static System.Drawing.Bitmap WFLuotHuB9() {
-            object obj = ResourceManager.GetObject("WFLuotHuB9", resourceCulture);
+        internal static System.Drawing.Bitmap KaoShengInfoBackground() {
+            object obj = ResourceManager.GetObject("KaoShengInfoBackground", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
-        internal static System.Drawing.Bitmap EBrumX7O0q() {
-            object obj = ResourceManager.GetObject("EBrumX7O0q", resourceCulture);
+        internal static System.Drawing.Bitmap HeaderBackground() {
+            object obj = ResourceManager.GetObject("HeaderBackground", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
     }
