@@ -34,15 +34,15 @@ namespace BelvaRix
             this.currentProblemType = 1;
             this.choiceOrder = 1;
             // Fill-in cards are numbered from 31, and ShowProblemType hard-codes the same start
-            // (num5). Both must change together, and judgeOrder is derived from this value in
+            // (firstOrder). Both must change together, and judgeOrder is derived from this value in
             // ChoiceFrm_Load.
-            this.blankOrder = 0x1f;
+            this.blankOrder = 31;
             this.judgeOrder = 1;
             this.paras = "";
 
             this.InitializeComponent();
             // 1000 ms, so each tick is one second of TestTimeleft.
-            this.countdownTimer.Interval = 0x3e8;
+            this.countdownTimer.Interval = 1000;
             this.countdownTimer.Tick += new EventHandler(this.Timer_Tick);
             // This constructor is the non-practice path, so the practice buttons stay hidden.
             Common.Practice = false;
@@ -67,11 +67,11 @@ namespace BelvaRix
             this.countdownTimer = new Timer();
             this.currentProblemType = 1;
             this.choiceOrder = 1;
-            this.blankOrder = 0x1f;
+            this.blankOrder = 31;
             this.judgeOrder = 1;
             this.paras = "";
             this.InitializeComponent();
-            this.countdownTimer.Interval = 0x3e8;
+            this.countdownTimer.Interval = 1000;
             this.countdownTimer.Tick += new EventHandler(this.PracticeTimer_Tick);
             Common.CurrentCourse.Sign = Sign;
             try
@@ -126,71 +126,71 @@ namespace BelvaRix
             JFTUtility.Hook.Instance().SetHook();
             this.questionBrowser.Navigate(Strings.StringTable.Get(1122));
             List<SystemHelpLibrary.Model.JFT_Match> list = new SystemHelpLibrary.BLL.JFT_Match().Select().FindAll(e => e.ExamNumber == Common.ExamNumber);
-            string str = "";
+            string matchClause = "";
             // Matched problem types add an extra clause to the problem query. With no match the
             // clause stays empty.
             if (list.Count > 0)
             {
-                str = Strings.StringTable.Get(1148) + list[0].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[0].MatchExamNumber + Strings.StringTable.Get(1222);
+                matchClause = Strings.StringTable.Get(1148) + list[0].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[0].MatchExamNumber + Strings.StringTable.Get(1222);
                 for (int i = 1; i < list.Count; i++)
                 {
-                    str = str + Strings.StringTable.Get(1230) + list[i].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[i].MatchExamNumber + Strings.StringTable.Get(1222);
+                    matchClause = matchClause + Strings.StringTable.Get(1230) + list[i].ProblemTypeId.ToString() + Strings.StringTable.Get(1184) + list[i].MatchExamNumber + Strings.StringTable.Get(1222);
                 }
-                str = Strings.StringTable.Get(1274) + str + Strings.StringTable.Get(1288);
+                matchClause = Strings.StringTable.Get(1274) + matchClause + Strings.StringTable.Get(1288);
             }
-            this.ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem(Strings.StringTable.Get(1294) + Common.ExamNumber + Strings.StringTable.Get(1386) + str + Strings.StringTable.Get(1394));
-            int num2 = -1;
-            TiMuInfo item = null;
-            TiMuInfo info2 = null;
-            string str2 = string.Empty;
-            int num3 = 0;
+            this.ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem(Strings.StringTable.Get(1294) + Common.ExamNumber + Strings.StringTable.Get(1386) + matchClause + Strings.StringTable.Get(1394));
+            int problemTypeId = -1;
+            TiMuInfo userAnswer = null;
+            TiMuInfo testAnswer = null;
+            string answerText = string.Empty;
+            int slotCount = 0;
             for (int j = 0; j < this.ExamDt.Rows.Count; j++)
             {
                 DataRow row = this.ExamDt.Rows[j];
-                num2 = Convert.ToInt32(row[Strings.StringTable.Get(1456)]);
-                switch (num2)
+                problemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)]);
+                switch (problemTypeId)
                 {
                     case 1:
-                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
-                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
-                        str2 = row[Strings.StringTable.Get(1494)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
-                        info2.Answers = new string[] { str2 };
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
+                        userAnswer = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        testAnswer = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
+                        answerText = row[Strings.StringTable.Get(1494)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
+                        testAnswer.Answers = new string[] { answerText };
+                        testAnswer.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         break;
 
-                    case 0x169:
-                        str2 = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
+                    case 361:
+                        answerText = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
                         // The correct answer is split into one entry per blank, and the TiMuInfo
                         // is sized to that count, so the user record gets one Answers, isAnswered
                         // and pos entry per blank.
-                        string[] strArray2 = str2.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
-                        item = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
-                        info2 = new TiMuInfo(strArray2.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
-                        strArray2.CopyTo(info2.Answers, 0);
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
+                        string[] slotAnswers = answerText.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
+                        userAnswer = new TiMuInfo(slotAnswers.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        testAnswer = new TiMuInfo(slotAnswers.Length) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
+                        slotAnswers.CopyTo(testAnswer.Answers, 0);
+                        testAnswer.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         // Counts slots, not questions: each answer part becomes its own card, and
                         // the judge numbering in ChoiceFrm_Load starts after them.
-                        num3 += strArray2.Length;
+                        slotCount += slotAnswers.Length;
                         break;
 
-                    case 0x16a:
-                        str2 = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
-                        string[] strArray3 = str2.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
-                        item = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
-                        info2 = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
-                        strArray3.CopyTo(info2.Answers, 0);
-                        info2.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
+                    case 362:
+                        answerText = row[Strings.StringTable.Get(1550)].ToString().Replace(Strings.StringTable.Get(1512), "").Replace(Strings.StringTable.Get(1518), "").Replace(Strings.StringTable.Get(1524), "").Replace(Strings.StringTable.Get(1530), "");
+                        string[] judgeAnswers = answerText.Split(new string[] { Strings.StringTable.Get(1578) }, StringSplitOptions.RemoveEmptyEntries);
+                        userAnswer = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString(), ProblemTypeId = Convert.ToInt32(row[Strings.StringTable.Get(1456)].ToString()) };
+                        testAnswer = new TiMuInfo(1) { ResID = row[Strings.StringTable.Get(1486)].ToString() };
+                        judgeAnswers.CopyTo(testAnswer.Answers, 0);
+                        testAnswer.Score = Convert.ToDouble(row[Strings.StringTable.Get(1536)]);
                         break;
                 }
                 // UserAnswer and TestAnswer are appended in step, one entry per row. Rows with
                 // another type value add the objects from the previous row again.
-                Common.UserAnswer.Add(item);
-                Common.TestAnswer.Add(info2);
+                Common.UserAnswer.Add(userAnswer);
+                Common.TestAnswer.Add(testAnswer);
             }
             // Judge cards are numbered after the last fill-in slot, not after the last fill-in
-            // question. blankOrder starts at 31 and num3 counts every answer slot, so 5 fill-in
+            // question. blankOrder starts at 31 and slotCount counts every answer slot, so 5 fill-in
             // questions with 8 slots in all give judge numbers from 39.
-            this.judgeOrder = this.blankOrder + num3;
+            this.judgeOrder = this.blankOrder + slotCount;
             // judgeOrder moves as the user navigates, so the first judge number is kept apart for
             // numbering the cards in ShowProblemType.
             this.judgeStartOrder = this.judgeOrder;
@@ -216,19 +216,19 @@ namespace BelvaRix
                 case 1:
                     {
                         List<TiMuInfo> list = Common.UserAnswer.FindAll(o => o.ProblemTypeId == problemType);
-                        int num = 0;
-                        int num2 = 0;
+                        int x = 0;
+                        int y = 0;
                         for (int i = 0; i < list.Count; i++)
                         {
                             // Same 20-per-row grid as the other types: 36 px per column, 45 px per
                             // row.
                             if (((i != 0) && ((i % 20) == 0)))
                             {
-                                num2 += 0x2d;
-                                num = 0;
+                                y += 45;
+                                x = 0;
                             }
                             BtnCard card = new BtnCard();
-                            card.Location = new Point(num, num2);
+                            card.Location = new Point(x, y);
                             card.SetText = (i + 1).ToString();
                             card.Tag = list[i].ResID.ToString();
                             card.btnClick += new EventHandler(this.Card_Click);
@@ -238,19 +238,19 @@ namespace BelvaRix
                             // [1], so single-answer cards need the same ResID_index shape as
                             // fill-in cards.
                             card.Name = list[i].ResID.ToString() + Strings.StringTable.Get(1586);
-                            num += 0x24;
+                            x += 36;
                         }
                         this.currentOrder = this.choiceOrder;
                         break;
                     }
-                case 0x169:
+                case 361:
                     {
                         List<TiMuInfo> list2 = Common.UserAnswer.FindAll(o => o.ProblemTypeId == problemType);
-                        int num3 = 0;
-                        int num4 = 0;
+                        int x = 0;
+                        int y = 0;
                         // Must equal the initial blankOrder (31) so card text matches the order
                         // values used by navigation.
-                        int num5 = 0x1f;
+                        int firstOrder = 31;
                         int count = 0;
                         for (int index = 0; index < list2.Count; index++)
                         {
@@ -260,12 +260,12 @@ namespace BelvaRix
                                 // and 45 px down, so card 21 (count 20) sits at (0, 45).
                                 if (((count != 0) && ((count % 20) == 0)))
                                 {
-                                    num4 += 0x2d;
-                                    num3 = 0;
+                                    y += 45;
+                                    x = 0;
                                 }
                                 BtnCard card2 = new BtnCard();
-                                card2.Location = new Point(num3, num4);
-                                card2.SetText = (num5 + count).ToString();
+                                card2.Location = new Point(x, y);
+                                card2.SetText = (firstOrder + count).ToString();
                                 card2.btnClick += new EventHandler(this.Card_Click);
                                 card2.Tag = list2[index].ResID.ToString();
                                 // The name is ResID, a separator and the slot index. SelectCard
@@ -277,36 +277,36 @@ namespace BelvaRix
                                 // own blank.
                                 card2.IsAnswered = list2[index].isAnswered[j % list2[index].Answers.Length];
                                 this.cardPanel.Controls.Add(card2);
-                                num3 += 0x24;
+                                x += 36;
                                 count++;
                             }
                         }
                         this.currentOrder = this.blankOrder;
                         break;
                     }
-                case 0x16a:
+                case 362:
                     {
                         List<TiMuInfo> list3 = Common.UserAnswer.FindAll(o => o.ProblemTypeId == problemType);
-                        int num11 = 0;
-                        int num12 = 0;
+                        int x = 0;
+                        int y = 0;
                         int startOrder = this.judgeStartOrder;
                         for (int z = 0; z < list3.Count; z++)
                         {
                             // Same 20-per-row grid: 36 px per column, 45 px per row.
                             if (((z != 0) && ((z % 20) == 0)))
                             {
-                                num12 += 0x2d;
-                                num11 = 0;
+                                y += 45;
+                                x = 0;
                             }
                             BtnCard card3 = new BtnCard();
-                            card3.Location = new Point(num11, num12);
+                            card3.Location = new Point(x, y);
                             card3.SetText = (startOrder + z).ToString();
                             card3.Tag = list3[z].ResID.ToString();
                             card3.Name = list3[z].ResID.ToString() + Strings.StringTable.Get(1586);
                             card3.IsAnswered = list3[z].isAnswered[0];
                             card3.btnClick += new EventHandler(this.Card_Click);
                             this.cardPanel.Controls.Add(card3);
-                            num11 += 0x24;
+                            x += 36;
                         }
                         this.currentOrder = this.judgeOrder;
                         break;
@@ -317,7 +317,7 @@ namespace BelvaRix
             }
             // currentOrder must match an existing card's text. If no card has that text,
             // SelectCard returns null and the Tag access below fails.
-            BtnCard card4 = this.SelectCard(this.currentOrder.ToString());
+            BtnCard firstCard = this.SelectCard(this.currentOrder.ToString());
             // Stores what is typed in the answer inputs before the page is replaced. A null
             // EventArgs makes AnswerInput_LostFocus update only the answer model, because the
             // cards of the old type are already cleared.
@@ -330,7 +330,7 @@ namespace BelvaRix
             }
             // Needs a document already loaded in questionBrowser, which the Navigate call in
             // ChoiceFrm_Load starts before the first call.
-            this.ShowProblem(card4.Tag.ToString(), card4.SetText);
+            this.ShowProblem(firstCard.Tag.ToString(), firstCard.SetText);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowProblem(string ResId, string first)
@@ -365,32 +365,32 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BtnCard SelectCard(string zOrder)
         {
-            BtnCard card = this.FindPreviousCard(zOrder);
-            BtnCard card2 = this.FindNextCard(zOrder);
+            BtnCard previousCard = this.FindPreviousCard(zOrder);
+            BtnCard nextCard = this.FindNextCard(zOrder);
             // Button images show where navigation can go. Types after the first still allow
             // Previous at their first question, because Previous moves to the earlier type.
-            if ((card == null) && (this.currentProblemType != 1))
+            if ((previousCard == null) && (this.currentProblemType != 1))
             {
                 this.previousPicture.Image = Properties.Resources.BitmapResource03();
                 this.previousPicture.Cursor = Cursors.Hand;
                 this.nextPicture.Image = Properties.Resources.BitmapResource08();
                 this.nextPicture.Cursor = Cursors.Hand;
             }
-            else if (card == null)
+            else if (previousCard == null)
             {
                 this.previousPicture.Image = Properties.Resources.BitmapResource26();
                 this.previousPicture.Cursor = Cursors.Default;
                 this.nextPicture.Image = Properties.Resources.BitmapResource08();
                 this.nextPicture.Cursor = Cursors.Hand;
             }
-            else if ((card2 == null) && ((this.currentProblemType == 1) || (this.currentProblemType == 0x169)))
+            else if ((nextCard == null) && ((this.currentProblemType == 1) || (this.currentProblemType == 361)))
             {
                 this.previousPicture.Image = Properties.Resources.BitmapResource05();
                 this.previousPicture.Cursor = Cursors.Hand;
                 this.nextPicture.Image = Properties.Resources.BitmapResource34();
                 this.nextPicture.Cursor = Cursors.Hand;
             }
-            else if ((card2 == null) && (this.currentProblemType == 0x16a))
+            else if ((nextCard == null) && (this.currentProblemType == 362))
             {
                 this.previousPicture.Image = Properties.Resources.BitmapResource05();
                 this.previousPicture.Cursor = Cursors.Hand;
@@ -470,7 +470,7 @@ namespace BelvaRix
                 // Reparenting keeps the toggle reachable while typeMenuPanel is hidden.
                 this.menuTogglePicture.Parent = this.headerInnerPanel;
                 this.menuTogglePicture.BringToFront();
-                this.menuTogglePicture.Location = new Point(0, 0x33);
+                this.menuTogglePicture.Location = new Point(0, 51);
                 this.menuTogglePicture.Tag = false;
                 this.menuTogglePicture.Image = Properties.Resources.BitmapResource44();
             }
@@ -479,7 +479,7 @@ namespace BelvaRix
                 this.typeMenuPanel.Visible = true;
                 this.menuTogglePicture.Parent = this.typeMenuPanel;
                 this.menuTogglePicture.BringToFront();
-                this.menuTogglePicture.Location = new Point(0xac, 1);
+                this.menuTogglePicture.Location = new Point(172, 1);
                 this.menuTogglePicture.Tag = true;
                 this.menuTogglePicture.Image = Properties.Resources.BitmapResource30();
             }
@@ -563,13 +563,13 @@ namespace BelvaRix
                 // index selects that blank's card.
                 card = this.SelectCard((this.currentOrder + index).ToString());
                 card.IsAnswered = isAnswered;
-                HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1886) + id);
-                string outerHtml = element2.OuterHtml;
+                HtmlElement mark = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1886) + id);
+                string outerHtml = mark.OuterHtml;
                 // Reads the marker value out of the element's raw HTML between two fixed
                 // delimiters, then swaps it in the inline style for the answered or unanswered
                 // variant.
-                string str3 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
-                str3 = str3.Substring(0, str3.IndexOf(Strings.StringTable.Get(1288)));
+                string markStyle = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+                markStyle = markStyle.Substring(0, markStyle.IndexOf(Strings.StringTable.Get(1288)));
                 // pos marks a slot as flagged (1) or not (0). The flag and the answered state
                 // together pick one of four images, here and in ShowProblem, SelectCard and
                 // PositionMark_Click.
@@ -577,23 +577,23 @@ namespace BelvaRix
                 {
                     if (!isAnswered)
                     {
-                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1694));
+                        mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1694));
                         card.SetImage = Properties.Resources.BitmapResource02();
                     }
                     else
                     {
-                        element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1656));
+                        mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1656));
                         card.SetImage = Properties.Resources.BitmapResource25();
                     }
                 }
                 else if (!isAnswered)
                 {
-                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1670));
+                    mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1670));
                     card.SetImage = Properties.Resources.BitmapResource40();
                 }
                 else
                 {
-                    element2.Style = element2.Style.Replace(str3, Strings.StringTable.Get(1632));
+                    mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1632));
                     card.SetImage = Properties.Resources.BitmapResource41();
                 }
             }
@@ -603,46 +603,45 @@ namespace BelvaRix
         {
             HtmlElement element = (HtmlElement)sender;
             string outerHtml = element.OuterHtml;
-            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
-            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.Get(1288)));
+            string markStyle = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+            markStyle = markStyle.Substring(0, markStyle.IndexOf(Strings.StringTable.Get(1288)));
             bool flag = false;
             Image setImage = null;
             // Four style states cycle in pairs. Clicking switches between the flagged and
             // unflagged variant and keeps the answered state: unanswered plain and unanswered
             // flagged, answered plain and answered flagged.
-            string str3 = str2;
-            if (str3 != null)
+            if (markStyle != null)
             {
-                if (str3 != Strings.StringTable.Get(1694))
+                if (markStyle != Strings.StringTable.Get(1694))
                 {
-                    if (str3 != Strings.StringTable.Get(1670))
+                    if (markStyle != Strings.StringTable.Get(1670))
                     {
-                        if (str3 != Strings.StringTable.Get(1656))
+                        if (markStyle != Strings.StringTable.Get(1656))
                         {
-                            if (str3 == Strings.StringTable.Get(1632))
+                            if (markStyle == Strings.StringTable.Get(1632))
                             {
                                 flag = false;
-                                element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1656));
+                                element.Style = element.Style.Replace(markStyle, Strings.StringTable.Get(1656));
                                 setImage = Properties.Resources.BitmapResource25();
                             }
                         }
                         else
                         {
                             flag = true;
-                            element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1632));
+                            element.Style = element.Style.Replace(markStyle, Strings.StringTable.Get(1632));
                             setImage = Properties.Resources.BitmapResource41();
                         }
                     }
                     else
                     {
                         flag = false;
-                        element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1694));
+                        element.Style = element.Style.Replace(markStyle, Strings.StringTable.Get(1694));
                         setImage = Properties.Resources.BitmapResource02();
                     }
                 }
                 else
                 {
-                    element.Style = element.Style.Replace(str2, Strings.StringTable.Get(1670));
+                    element.Style = element.Style.Replace(markStyle, Strings.StringTable.Get(1670));
                     setImage = Properties.Resources.BitmapResource40();
                     flag = true;
                 }
@@ -671,29 +670,29 @@ namespace BelvaRix
             string outerHtml = element.OuterHtml;
             // The start is found with one delimiter but skipped by the length of another, so the
             // two must keep equal lengths or the extracted answer text shifts.
-            string str2 = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1926)) + Strings.StringTable.Get(1940).Length);
-            str2 = str2.Substring(0, str2.IndexOf(Strings.StringTable.Get(1956)));
-            BtnCard lab = this.SelectCard(this.currentOrder.ToString());
-            TiMuInfo info = Common.UserAnswer.Find(o => o.ResID == lab.Tag.ToString());
+            string answer = outerHtml.Substring(outerHtml.IndexOf(Strings.StringTable.Get(1926)) + Strings.StringTable.Get(1940).Length);
+            answer = answer.Substring(0, answer.IndexOf(Strings.StringTable.Get(1956)));
+            BtnCard card = this.SelectCard(this.currentOrder.ToString());
+            TiMuInfo info = Common.UserAnswer.Find(o => o.ResID == card.Tag.ToString());
             // Single-answer questions keep their choice in slot 0 and replace any earlier choice.
-            info.Answers[0] = str2;
+            info.Answers[0] = answer;
             info.isAnswered[0] = true;
-            lab.IsAnswered = true;
+            card.IsAnswered = true;
             char[] separator = new char[] { '_' };
             string[] strArray = element.GetAttribute(Strings.StringTable.Get(1918)).Split(separator);
-            HtmlElement element2 = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1962) + strArray[0] + Strings.StringTable.Get(1586));
-            string outerHtml2 = element2.OuterHtml;
-            string str4 = outerHtml2.Substring(outerHtml2.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
-            str4 = str4.Substring(0, str4.IndexOf(Strings.StringTable.Get(1288)));
+            HtmlElement mark = this.questionBrowser.Document.GetElementById(Strings.StringTable.Get(1962) + strArray[0] + Strings.StringTable.Get(1586));
+            string markHtml = mark.OuterHtml;
+            string markStyle = markHtml.Substring(markHtml.IndexOf(Strings.StringTable.Get(1900)) + Strings.StringTable.Get(1900).Length);
+            markStyle = markStyle.Substring(0, markStyle.IndexOf(Strings.StringTable.Get(1288)));
             if (info.pos[0] == 0)
             {
-                element2.Style = element2.Style.Replace(str4, Strings.StringTable.Get(1656));
-                lab.SetImage = Properties.Resources.BitmapResource25();
+                mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1656));
+                card.SetImage = Properties.Resources.BitmapResource25();
             }
             else
             {
-                element2.Style = element2.Style.Replace(str4, Strings.StringTable.Get(1632));
-                lab.SetImage = Properties.Resources.BitmapResource41();
+                mark.Style = mark.Style.Replace(markStyle, Strings.StringTable.Get(1632));
+                card.SetImage = Properties.Resources.BitmapResource41();
             }
             // Only practice mode stores correctness and review progress, after each choice.
             if (Common.Practice)
@@ -739,7 +738,7 @@ namespace BelvaRix
                         this.currentOrder--;
                         break;
 
-                    case 0x169:
+                    case 361:
                         {
                             BtnCard card = this.FindPreviousCard(this.currentOrder.ToString());
                             // When the fill-in block is at its first question, going back leaves
@@ -755,7 +754,7 @@ namespace BelvaRix
                             this.currentOrder = Convert.ToInt32(card.SetText);
                             break;
                         }
-                    case 0x16a:
+                    case 362:
                         {
                             BtnCard card2 = this.FindPreviousCard(this.currentOrder.ToString());
                             // At the first judge question, going back returns to the fill-in type
@@ -763,7 +762,7 @@ namespace BelvaRix
                             // answer inputs expect.
                             if ((this.cardPanel.Controls.Count == this.currentOrder) || (card2 == null))
                             {
-                                this.blankOrder = this.currentOrder - Common.UserAnswer.FindLast(o => o.ProblemTypeId == 0x169).Answers.Length;
+                                this.blankOrder = this.currentOrder - Common.UserAnswer.FindLast(o => o.ProblemTypeId == 361).Answers.Length;
                                 Control[] typeS = this.typeMenuPanel.Controls.Find(Strings.StringTable.Get(360), false);
                                 this.TypeLabel_Click(typeS[0], null);
                                 return;
@@ -802,7 +801,7 @@ namespace BelvaRix
                     this.currentOrder++;
                     break;
 
-                case 0x169:
+                case 361:
                     // Skips the remaining slots of the same question and lands on the first card
                     // of the next one.
                     card = this.FindNextCard(this.currentOrder.ToString());
@@ -815,7 +814,7 @@ namespace BelvaRix
                     this.currentOrder = Convert.ToInt32(card.SetText);
                     break;
 
-                case 0x16a:
+                case 362:
                     card = this.FindNextCard(this.currentOrder.ToString());
                     // Past the last judge question there is no further type, so a message is shown
                     // and the order stays.
@@ -839,15 +838,15 @@ namespace BelvaRix
         private BtnCard FindNextCard(string ZOrder)
         {
             // Sentinel meaning "start card not found yet".
-            string str = Strings.StringTable.Get(2078);
+            string startTag = Strings.StringTable.Get(2078);
             foreach (Control control in this.cardPanel.Controls)
             {
                 BtnCard card = (BtnCard)control;
                 if (card.SetText == ZOrder)
                 {
-                    str = card.Tag.ToString();
+                    startTag = card.Tag.ToString();
                 }
-                if ((str != Strings.StringTable.Get(2078)) && (str != card.Tag.ToString()))
+                if ((startTag != Strings.StringTable.Get(2078)) && (startTag != card.Tag.ToString()))
                 {
                     return card;
                 }
@@ -861,20 +860,20 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BtnCard FindPreviousCard(string ZOrder)
         {
-            string str = Strings.StringTable.Get(2078);
-            string str2 = Strings.StringTable.Get(2078);
+            string startTag = Strings.StringTable.Get(2078);
+            string previousTag = Strings.StringTable.Get(2078);
             for (int i = this.cardPanel.Controls.Count - 1; i >= 0; i--)
             {
                 BtnCard card = (BtnCard)this.cardPanel.Controls[i];
                 if (card.SetText == ZOrder)
                 {
-                    str = card.Tag.ToString();
+                    startTag = card.Tag.ToString();
                 }
-                // str2 takes the Tag of the previous question once the walk has passed the start
+                // previousTag takes the Tag of the previous question once the walk has passed the start
                 // card's question.
-                if (((str2 == Strings.StringTable.Get(2078)) && (str != Strings.StringTable.Get(2078))) && (str != card.Tag.ToString()))
+                if (((previousTag == Strings.StringTable.Get(2078)) && (startTag != Strings.StringTable.Get(2078))) && (startTag != card.Tag.ToString()))
                 {
-                    str2 = card.Tag.ToString();
+                    previousTag = card.Tag.ToString();
                     if (i == 0)
                     {
                         return card;
@@ -882,13 +881,13 @@ namespace BelvaRix
                 }
                 // Reaching a card of yet another question means the card after it is the previous
                 // question's first slot.
-                if ((str2 != Strings.StringTable.Get(2078)) && (str2 != card.Tag.ToString()))
+                if ((previousTag != Strings.StringTable.Get(2078)) && (previousTag != card.Tag.ToString()))
                 {
                     return (BtnCard)this.cardPanel.Controls[i + 1];
                 }
                 // The previous question runs down to index 0, so its first slot is the first card
                 // in the panel.
-                if (((str2 != Strings.StringTable.Get(2078)) && (str2 == card.Tag.ToString())) && (i == 0))
+                if (((previousTag != Strings.StringTable.Get(2078)) && (previousTag == card.Tag.ToString())) && (i == 0))
                 {
                     return (BtnCard)this.cardPanel.Controls[i];
                 }
@@ -1086,18 +1085,18 @@ namespace BelvaRix
             ((Label)sender).BackColor = Color.White;
             // Stays -1 for an unrecognised label. ShowProblemType then falls to its default and
             // uses order 1.
-            int num = -1;
+            int problemType = -1;
             switch (this.currentProblemType)
             {
                 case 1:
                     this.choiceOrder = this.currentOrder;
                     break;
 
-                case 0x169:
+                case 361:
                     this.blankOrder = this.currentOrder;
                     break;
 
-                case 0x16a:
+                case 362:
                     this.judgeOrder = this.currentOrder;
                     break;
             }
@@ -1106,18 +1105,18 @@ namespace BelvaRix
             {
                 if (name == Strings.StringTable.Get(402))
                 {
-                    num = 1;
+                    problemType = 1;
                 }
                 else if (name == Strings.StringTable.Get(360))
                 {
-                    num = 0x169;
+                    problemType = 361;
                 }
                 else if (name == Strings.StringTable.Get(262))
                 {
-                    num = 0x16a;
+                    problemType = 362;
                 }
             }
-            this.ShowProblemType(num);
+            this.ShowProblemType(problemType);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Timer_Tick(object sender, EventArgs e)
