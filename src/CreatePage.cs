@@ -83,7 +83,6 @@ namespace BelvaRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CreatePage()
         {
-            Startup.NoOpHost.Touch();
             // The option letters must stay in alphabet order. SplitChoice compares them against
             // the learner's answer text, so the letter shown and the letter stored must match.
             optionLetters = new char[] { 'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'I', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z' };

@@ -15,11 +15,9 @@ namespace BelvaRix {
         public static string WebServicePage;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ServerInfo() {
-            Startup.NoOpHost.Touch();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ServerInfo() {
-            Startup.NoOpHost.Touch();
             // The defaults come from the string table. Reassigning IP changes which links
             // CreatePage rewrites.
             IP = Strings.StringTable.Get(7874);

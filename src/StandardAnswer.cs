@@ -19,7 +19,6 @@ namespace BelvaRix {
         public int result;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StandardAnswer() {
-            Startup.NoOpHost.Touch();
         }
     }
 }

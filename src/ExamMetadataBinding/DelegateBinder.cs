@@ -29,11 +29,9 @@ namespace ExamMetadataBinding {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DelegateBinder() {
-            Startup.NoOpHost.Touch();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static DelegateBinder() {
-            Startup.NoOpHost.Touch();
             ManifestModule = typeof(DelegateBinder).Assembly.ManifestModule;
         }
         internal delegate void BindHandler(Object o);
