@@ -31,7 +31,7 @@ namespace BelvaRix
         /// <summary>
         /// 页面加载事件 - 初始化显示题目
         /// </summary>
-        private void KaoShiUI_Load(object sender, EventArgs e)
+        private void ExamPageForm_Load(object sender, EventArgs e)
         {
             // 初始化显示空白区域
             webViewer.Navigate("about:blank");
@@ -92,20 +92,20 @@ namespace BelvaRix
                 return;
             }
             
-            HtmlElementCollection alaCollect = webViewer.Document.GetElementsByTagName("a");
+            HtmlElementCollection links = webViewer.Document.GetElementsByTagName("a");
 
             // Handlers are added on every completed load; a link element kept across loads would
             // collect one extra handler each time.
-            foreach (HtmlElement ala in alaCollect)
+            foreach (HtmlElement link in links)
             {
-                ala.LostFocus += new HtmlElementEventHandler(ala_LostFocus);
+                link.LostFocus += new HtmlElementEventHandler(Link_LostFocus);
             }
         }
 
         /// <summary>
         /// 答题卡按钮失去焦点事件
         /// </summary>
-        void ala_LostFocus(object sender, HtmlElementEventArgs e)
+        void Link_LostFocus(object sender, HtmlElementEventArgs e)
         {
             // The sender is taken as an HtmlElement; any other sender leaves he null and reading
             // Id throws.
@@ -179,7 +179,7 @@ namespace BelvaRix
             this.Controls.Add(this.panelMain);
             this.Name = Strings.StringTable.Get(4562);
             this.Text = Strings.StringTable.Get(4562);
-            this.Load += new EventHandler(this.KaoShiUI_Load);
+            this.Load += new EventHandler(this.ExamPageForm_Load);
             this.panelMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }
